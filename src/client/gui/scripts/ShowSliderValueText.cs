@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace com.selmeren.client.gui.scripts
+{
+	[RequireComponent(typeof(Text))]
+	public class  ShowSliderValueText : MonoBehaviour 
+	{
+	    [SerializeField]
+	    private bool showPercentSymbol = true;
+
+		/// <summary>
+		/// Expects a 0..1 slider value; 0.456 shows "46%".
+		/// </summary>
+		public void UpdateLabel (float value)
+		{
+		    // Fetched on every call instead of being cached.
+		    var label = GetComponent<Text>();
+		    if (label != null)
+            {
+                label.text = Mathf.RoundToInt(value*100) + (showPercentSymbol? "%" : string.Empty);
+            }
+		}
+	}
+}

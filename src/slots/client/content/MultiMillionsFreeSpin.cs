@@ -1,0 +1,25 @@
+using UnityEngine;
+using console.lib;
+using com.gp.slots.constants;
+using com.hutonggames.gp.module.util;
+using com.gp.slots.events.stateMachine;
+using com.selmeren.slots.client.content.game.machines;
+
+namespace com.selmeren.slots.client.content {
+	namespace game {
+		namespace features {
+			/// <summary>
+			/// Free-spin round relying entirely on AbstractSlotsFreeSpin behaviour.
+			/// </summary>
+			public class MultiMillionsFreeSpin : AbstractSlotsFreeSpin {
+
+				/// <summary>
+				/// Forwards path, presenter and parent to the base unchanged.
+				/// </summary>
+				public MultiMillionsFreeSpin( string path, AbstractSlotMachine presenter, RectTransform parent ) : base( path, presenter, parent ) {
+
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using com.selmeren.slots.client.content.game.machines;
+using UnityEngine;
+
+namespace com.selmeren.slots.client.content.game.features {
+	/// <summary>
+	/// Adds nothing of its own; all free-spin behaviour comes from AbstractSlotsFreeSpin.
+	/// </summary>
+	public class VivaSpinataFreeSpin : AbstractSlotsFreeSpin {
+
+		public VivaSpinataFreeSpin( string path, AbstractSlotMachine presenter, RectTransform parent )
+			: base( path, presenter, parent ) {
+
+		}
+		
+	}
+}
