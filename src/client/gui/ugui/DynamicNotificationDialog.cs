@@ -7,7 +7,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using System;
-using DG.Tweening;
 
 namespace com.selmeren.client.gui.ugui {
 	/// <summary>

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Text;
 using com.selmeren.nio;
-using com.selmeren.platform;
 
 namespace com.selmeren.client.nio.cmd
 {

@@ -19,7 +19,7 @@ namespace com.selmeren.client.nio.cmd
 		{
 		}
 
-		protected internal void toStringImpl(StringBuilder @out)
+		protected internal override void toStringImpl(StringBuilder @out)
 		{
 			@out.Append(",entries=");
 			if (entries == null)
@@ -35,7 +35,7 @@ namespace com.selmeren.client.nio.cmd
 			}
 		}
 
-		protected void readImpl(BinaryReader @in)
+		protected internal override void readImpl(BinaryReader @in)
 		{
 			// A negative count decodes as a null list, while zero gives an empty list;
 			// toStringImpl then prints "null" versus "{size:0}".

@@ -1,19 +1,6 @@
-using console.lib;
-using I2.Loc;
-using com.gp.slots.constants;
-using com.gp.slots.data;
-using com.gp.slots.events;
-using com.gp.slots.serialization;
-using com.gp.slots.view.game.machines;
-using com.selmeren.config;
-using com.selmeren.slots.client.content.game.core.format;
 using com.selmeren.slots.client.content.game.machines;
-using Sirenix.Utilities;
 using UnityEngine;
 using UnityEngine.UI;
-using P31.ObjectPoolKit;
-using Sirenix.OdinInspector;
-using DG.Tweening;
 using TMPro;
 
 namespace com.selmeren.slots.client.content {

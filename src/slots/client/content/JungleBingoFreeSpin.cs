@@ -1,8 +1,4 @@
 using UnityEngine;
-using console.lib;
-using com.gp.slots.constants;
-using com.hutonggames.gp.module.util;
-using com.gp.slots.events.stateMachine;
 using com.selmeren.slots.client.content.game.machines;
 
 namespace com.selmeren.slots.client.content {

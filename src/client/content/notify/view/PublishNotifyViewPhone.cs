@@ -1,4 +1,3 @@
-using com.selmeren.client.core.asset;
 using UnityEngine;
 using UnityEngine.UI;
 
