@@ -11,7 +11,8 @@ namespace com.selmeren.nio.single {
         public BasicState(AbstractState abstractState) : base(abstractState) {
         }
 
-        public virtual void processMessage(NClient c, Msg m) {
+        public override void processMessage(NetworkPoint np, Msg m) {
+            NClient c = (NClient) np;
             switch (m.getId()) {
                 case 102: {
                         // The ping counter is reset under the client's mutex because it is shared

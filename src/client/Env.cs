@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using com.selmeren.util.support;
+using UnityEngine;
+
+namespace com.selmeren.client
+{
+	/// <summary>
+	/// The program's environment: settings and strings, and the client.
+	/// </summary>
+	public static class Env
+	{
+		private static readonly Dictionary<string, string> settings = new Dictionary<string, string>();
+		private static Client client;
+
+		/// <summary>
+		/// Loads the key=value lines of the settings file in Resources.
+		/// </summary>
+		public static void LoadSettings()
+		{
+			foreach (string line in System.Text.Encoding.UTF8.GetString(Resources.Load<TextAsset>("settings").bytes).Split('\n'))
+			{
+				int eq = line.IndexOf('=');
+				if (eq > 0 && !line.StartsWith("#"))
+				{
+					settings[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Trim();
+				}
+			}
+		}
+
+		public static string GetString(string key)
+		{
+			return settings.Get(key);
+		}
+
+		public static bool GetBoolean(string key)
+		{
+			return "true".Equals(GetString(key), StringComparison.OrdinalIgnoreCase);
+		}
+
+		public static Client CreateClient()
+		{
+			client = new Client();
+			return client;
+		}
+
+		public static Client GetClient()
+		{
+			return client;
+		}
+	}
+}
