@@ -38,7 +38,7 @@ namespace GameServerStandIn {
 					Send(new Msg(102));
 					new Thread(() => Read(c.GetStream())) { IsBackground = true }.Start();
 				}
-			} catch (SocketException) {
+			} catch (Exception e) when (e is SocketException || e is InvalidOperationException) {
 			}
 		}
 

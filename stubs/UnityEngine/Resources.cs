@@ -58,7 +58,7 @@ namespace UnityEngine {
 			Component comp = go.AddComponent(type);
 			for (Type t = type; t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType) {
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
-					if (!(f.IsPublic && !f.IsNotSerialized) && f.GetCustomAttribute<SerializeField>() == null) {
+					if (!(f.IsPublic && (f.Attributes & FieldAttributes.NotSerialized) == 0) && f.GetCustomAttribute<SerializeField>() == null) {
 						continue;
 					}
 					Type ft = f.FieldType;
