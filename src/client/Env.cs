@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using com.selmeren.client.data.game;
 using com.selmeren.util.support;
 using UnityEngine;
 
@@ -12,6 +13,8 @@ namespace com.selmeren.client
 	{
 		private static readonly Dictionary<string, string> settings = new Dictionary<string, string>();
 		private static Client client;
+		/// <summary>The games the client knows, by id.</summary>
+		public static readonly Dictionary<int, BasicGame> games = new Dictionary<int, BasicGame>();
 
 		/// <summary>
 		/// Loads the key=value lines of the settings file in Resources.
@@ -47,6 +50,17 @@ namespace com.selmeren.client
 		public static Client GetClient()
 		{
 			return client;
+		}
+
+		public static BasicGame GetGame(int id)
+		{
+			return games.Get(id);
+		}
+
+		/// <summary>The game the client is in; null when none.</summary>
+		public static BasicGame GetMyGame()
+		{
+			return client == null ? null : GetGame(client.getGameID());
 		}
 	}
 }

@@ -15,6 +15,9 @@ namespace com.selmeren.client.nio
 	/// </summary>
 	public static class Protocol
 	{
+		/// <summary>The client's own: practice ends.</summary>
+		public static readonly Msg MC_STOP_PRACTISING = new Msg(350);
+
 		private static readonly Dictionary<short, Func<Msg>> decoders = new Dictionary<short, Func<Msg>>();
 
 		static Protocol()
