@@ -70,8 +70,7 @@ public class StatesTests : IDisposable {
 		server.Send(new Msg(140));
 		Until(() => game.lastMove != null && game.lastMove.getId() == 140 && !game.myTurn);
 		server.Send(new Msg.Str(158, "bob"));
-		Until(() => game.timedOutPlayer == "bob");
-		Assert.Equal(2, changes);
+		Until(() => game.timedOutPlayer == "bob" && changes == 2);
 		client.nclient.addMsg(new Msg(312));
 		client.nclient.addMsg(new Msg(340));
 		Assert.NotNull(server.WaitFor(312));

@@ -13,6 +13,7 @@ namespace com.selmeren.client
 	{
 		private static readonly Dictionary<string, string> settings = new Dictionary<string, string>();
 		private static Client client;
+		private static AudioSystem audioSystem;
 		/// <summary>The games the client knows, by id.</summary>
 		public static readonly Dictionary<int, BasicGame> games = new Dictionary<int, BasicGame>();
 
@@ -39,6 +40,19 @@ namespace com.selmeren.client
 		public static bool GetBoolean(string key)
 		{
 			return "true".Equals(GetString(key), StringComparison.OrdinalIgnoreCase);
+		}
+
+		/// <summary>
+		/// A new instance of the named prefab.
+		/// </summary>
+		public static T GetPrefab2<T>(string name) where T : Component
+		{
+			return UnityEngine.Object.Instantiate(Resources.Load<T>(name));
+		}
+
+		public static AudioSystem GetAudioSystem()
+		{
+			return audioSystem ?? (audioSystem = new AudioSystem());
 		}
 
 		public static Client CreateClient()

@@ -38,7 +38,7 @@ namespace GameServerStandIn {
 					Send(new Msg(102));
 					new Thread(() => Read(c.GetStream())) { IsBackground = true }.Start();
 				}
-			} catch (Exception e) when (e is SocketException || e is InvalidOperationException) {
+			} catch (Exception e) when (e is SocketException || e is InvalidOperationException || e is IOException || e is ObjectDisposedException) {
 			}
 		}
 
@@ -51,7 +51,7 @@ namespace GameServerStandIn {
 						Monitor.PulseAll(received);
 					}
 				}
-			} catch (IOException) {
+			} catch (Exception e) when (e is IOException || e is ObjectDisposedException) {
 			}
 			Console.WriteLine("[server] client gone");
 		}

@@ -8,7 +8,11 @@ namespace UnityEngine {
 	public class GameObject : Object {
 		internal static readonly List<GameObject> all = new List<GameObject>();
 		internal readonly List<Component> components = new List<Component>();
-		private bool activeSelf = true;
+		private bool _activeSelf = true;
+
+		public bool activeSelf {
+			get { return _activeSelf; }
+		}
 
 		public Transform transform { get; private set; }
 
@@ -25,7 +29,7 @@ namespace UnityEngine {
 		}
 
 		public bool activeInHierarchy {
-			get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+			get { return _activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
 
 		public static GameObject Find(string name) {
@@ -112,11 +116,11 @@ namespace UnityEngine {
 		}
 
 		public void SetActive(bool value) {
-			if (activeSelf == value) {
+			if (_activeSelf == value) {
 				return;
 			}
 			bool before = activeInHierarchy;
-			activeSelf = value;
+			_activeSelf = value;
 			if (before != activeInHierarchy) {
 				ActiveChanged(!before);
 			}

@@ -138,6 +138,7 @@ namespace UnityEngine {
 
 	/// <summary>The device's input, set by the host before a frame.</summary>
 	public static class Input {
+		public static bool touchSupported;
 		public static readonly List<Touch> touches = new List<Touch>();
 		public static bool mouseButtonDown;
 		public static Vector3 mousePosition { get; set; }
@@ -180,7 +181,7 @@ namespace UnityEngine.UI {
 
 	[RequireComponent(typeof(RectTransform))]
 	[RequireComponent(typeof(CanvasRenderer))]
-	public class Graphic : UIBehaviour {
+	public abstract class Graphic : UIBehaviour {
 		public Color color { get; set; } = Color.white;
 
 		public RectTransform rectTransform {
@@ -215,7 +216,7 @@ namespace UnityEngine.UI {
 		}
 	}
 
-	public class MaskableGraphic : Graphic {
+	public abstract class MaskableGraphic : Graphic {
 	}
 
 	public class Image : MaskableGraphic {

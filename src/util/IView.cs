@@ -1,0 +1,9 @@
+namespace com.selmeren.util
+{
+    /// <summary>
+    /// Marks a view of a presenter.
+    /// </summary>
+    public interface IView
+    {
+    }
+}
