@@ -29,6 +29,7 @@ public class NetworkTests : IDisposable {
 	[Fact]
 	public void StartComponentLoadsSettingsConnectsAndAnswersThePing() {
 		using var game = new GameServer(7401);
+		new GameObject("Listeners");
 		var start = new GameObject("Client").AddComponent<ClientStart>();
 		Host.RunFrame(0.1f);
 		Assert.NotNull(game.WaitFor(103));

@@ -12,7 +12,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-public class UiComponentsTests : IDisposable {
+public partial class UiComponentsTests : IDisposable {
 	public UiComponentsTests() {
 		Env.LoadSettings();
 	}

@@ -88,6 +88,14 @@ namespace com.selmeren.client
 			tellMyGame(g => { g.practising = true; g.myTurn = true; });
 		}
 
+		/// <summary>
+		/// Opens the wallet on the tab given.
+		/// </summary>
+		public void ShowWalletDialog(bool modal, bool fromGame, content.dialogs.wallet.WalletDialog.dialogs tab)
+		{
+			content.dialogs.wallet.WalletDialog.Create().Show(tab);
+		}
+
 		private void tellMyGame(Action<BasicGame> change)
 		{
 			BasicGame game = Env.GetMyGame();

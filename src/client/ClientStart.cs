@@ -3,7 +3,8 @@ using UnityEngine;
 namespace com.selmeren.client
 {
 	/// <summary>
-	/// What the engine starts with the client: loads the settings and connects to the game server.
+	/// What the engine starts with the client: loads the settings, connects to the game server and
+	/// creates the listeners.
 	/// </summary>
 	public class ClientStart : MonoBehaviour
 	{
@@ -11,6 +12,7 @@ namespace com.selmeren.client
 		{
 			Env.LoadSettings();
 			Env.CreateClient().connect(Env.GetString("GAME_SERVER_HOST"), int.Parse(Env.GetString("GAME_SERVER_PORT")));
+			Plugins.KeyboardListener.Create();
 		}
 
 		private void OnDestroy()

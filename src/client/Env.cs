@@ -14,6 +14,7 @@ namespace com.selmeren.client
 		private static readonly Dictionary<string, string> settings = new Dictionary<string, string>();
 		private static Client client;
 		private static AudioSystem audioSystem;
+		private static readonly content.chat.Chat chat = new content.chat.Chat();
 		/// <summary>The games the client knows, by id.</summary>
 		public static readonly Dictionary<int, BasicGame> games = new Dictionary<int, BasicGame>();
 
@@ -53,6 +54,11 @@ namespace com.selmeren.client
 		public static AudioSystem GetAudioSystem()
 		{
 			return audioSystem ?? (audioSystem = new AudioSystem());
+		}
+
+		public static content.chat.Chat GetChat()
+		{
+			return chat;
 		}
 
 		public static Client CreateClient()

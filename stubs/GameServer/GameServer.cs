@@ -31,12 +31,13 @@ namespace GameServerStandIn {
 			try {
 				while (true) {
 					TcpClient c = listener.AcceptTcpClient();
+					Stream stream = c.GetStream();
 					lock (received) {
-						client = c.GetStream();
+						client = stream;
 					}
 					Console.WriteLine("[server] client connected from " + c.Client.RemoteEndPoint);
+					new Thread(() => Read(stream)) { IsBackground = true }.Start();
 					Send(new Msg(102));
-					new Thread(() => Read(c.GetStream())) { IsBackground = true }.Start();
 				}
 			} catch (Exception e) when (e is SocketException || e is InvalidOperationException || e is IOException || e is ObjectDisposedException) {
 			}
