@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using com.selmeren.client.data.game;
+using com.selmeren.client.data.player;
 using com.selmeren.util.support;
 using UnityEngine;
 
@@ -14,6 +15,7 @@ namespace com.selmeren.client
 		private static readonly Dictionary<string, string> settings = new Dictionary<string, string>();
 		private static Client client;
 		private static AudioSystem audioSystem;
+		private static BasicPlayer me;
 		private static readonly content.chat.Chat chat = new content.chat.Chat();
 		/// <summary>The games the client knows, by id.</summary>
 		public static readonly Dictionary<int, BasicGame> games = new Dictionary<int, BasicGame>();
@@ -70,6 +72,17 @@ namespace com.selmeren.client
 		public static Client GetClient()
 		{
 			return client;
+		}
+
+		/// <summary>The player using the client.</summary>
+		public static BasicPlayer GetMe()
+		{
+			return me;
+		}
+
+		public static void SetMe(BasicPlayer player)
+		{
+			me = player;
 		}
 
 		public static BasicGame GetGame(int id)

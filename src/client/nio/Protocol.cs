@@ -33,6 +33,11 @@ namespace com.selmeren.client.nio
 			}
 			decoders[100] = () => new Msg.Str(100);
 			decoders[158] = () => new Msg.Str(158);
+			// The client's commands that the screens send as Msg.Int: switch player, kick, switch place.
+			foreach (short id in new short[] { 309, 328, 365 })
+			{
+				decoders[id] = () => new Msg.Int(id);
+			}
 		}
 
 		/// <summary>

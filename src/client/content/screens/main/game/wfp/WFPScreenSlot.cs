@@ -12,6 +12,9 @@ namespace com.selmeren.client.content.screens.main.game.wfp
     /// </summary>
     public class WFPScreenSlot : ItemListener
     {
+        /// <summary>The slot view's backgrounds, by sprite index.</summary>
+        public enum Backgrounds { Yellow, Purple }
+
         // Slot pieces
         private WFPScreenEmptySlotView viewEmpty;
         /// <summary>

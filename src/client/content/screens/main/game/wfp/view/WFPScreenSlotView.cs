@@ -21,6 +21,16 @@ namespace com.selmeren.client.content.screens.main.game.wfp.view
             bgNormal.SetSpriteIndex((int)WFPScreenSlot.Backgrounds.Yellow);
         }
 
+        public void Show()
+        {
+            gameObject.SetActive(true);
+        }
+
+        public void Hide()
+        {
+            gameObject.SetActive(false);
+        }
+
         // Update slot background according to the presenter's team
         public virtual void Update()
         {
