@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Text;
 
@@ -85,28 +86,33 @@ namespace com.selmeren.nio {
 		}
 
 		/// <summary>Arrays: a 32-bit count, then the elements; -1 stands for null.</summary>
-		public static string[] readStringArray(BinaryReader @in) {
+		private static T[] readArray<T>(BinaryReader @in, Func<BinaryReader, T> read) {
 			int n = @in.ReadInt32();
 			if (n < 0) {
 				return null;
 			}
-			string[] a = new string[n];
+			T[] a = new T[n];
 			for (int i = 0; i < n; i++) {
-				a[i] = readString(@in);
+				a[i] = read(@in);
 			}
 			return a;
 		}
 
+		private static void writeArray<T>(BinaryWriter @out, T[] a, Action<T> write) {
+			@out.Write(a == null ? -1 : a.Length);
+			if (a != null) {
+				foreach (T e in a) {
+					write(e);
+				}
+			}
+		}
+
+		public static string[] readStringArray(BinaryReader @in) {
+			return readArray(@in, readString);
+		}
+
 		public static string[] readStringArrayASCII(BinaryReader @in) {
-			int n = @in.ReadInt32();
-			if (n < 0) {
-				return null;
-			}
-			string[] a = new string[n];
-			for (int i = 0; i < n; i++) {
-				a[i] = readStringASCII(@in);
-			}
-			return a;
+			return readArray(@in, readStringASCII);
 		}
 
 		public static byte[] readByteArray(BinaryReader @in) {
@@ -115,61 +121,27 @@ namespace com.selmeren.nio {
 		}
 
 		public static short[] readShortArray(BinaryReader @in) {
-			int n = @in.ReadInt32();
-			if (n < 0) {
-				return null;
-			}
-			short[] a = new short[n];
-			for (int i = 0; i < n; i++) {
-				a[i] = @in.ReadInt16();
-			}
-			return a;
+			return readArray(@in, r => r.ReadInt16());
 		}
 
 		public static int[] readIntArray(BinaryReader @in) {
-			int n = @in.ReadInt32();
-			if (n < 0) {
-				return null;
-			}
-			int[] a = new int[n];
-			for (int i = 0; i < n; i++) {
-				a[i] = @in.ReadInt32();
-			}
-			return a;
+			return readArray(@in, r => r.ReadInt32());
 		}
 
 		public static void writeArray(BinaryWriter @out, string[] a) {
-			@out.Write(a == null ? -1 : a.Length);
-			if (a != null) {
-				foreach (string s in a) {
-					writeString(@out, s);
-				}
-			}
+			writeArray(@out, a, s => writeString(@out, s));
 		}
 
 		public static void writeArray(BinaryWriter @out, byte[] a) {
-			@out.Write(a == null ? -1 : a.Length);
-			if (a != null) {
-				@out.Write(a);
-			}
+			writeArray(@out, a, @out.Write);
 		}
 
 		public static void writeArray(BinaryWriter @out, short[] a) {
-			@out.Write(a == null ? -1 : a.Length);
-			if (a != null) {
-				foreach (short s in a) {
-					@out.Write(s);
-				}
-			}
+			writeArray(@out, a, @out.Write);
 		}
 
 		public static void writeArray(BinaryWriter @out, int[] a) {
-			@out.Write(a == null ? -1 : a.Length);
-			if (a != null) {
-				foreach (int i in a) {
-					@out.Write(i);
-				}
-			}
+			writeArray(@out, a, @out.Write);
 		}
 
 		/// <summary>A message whose body is one string, such as the disconnect reason.</summary>
