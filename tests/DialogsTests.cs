@@ -168,7 +168,7 @@ public partial class UiComponentsTests {
 		keyboard.SetKeyboard(smiles);
 		keyboard.ShowSmiles(null);
 		Assert.True(smiles.activeSelf);
-		Assert.Equal(listeners.transform.childCount - 1, smiles.transform.GetSiblingIndex());
+		Assert.Same(smiles, listeners.GetComponentsInChildren<Transform>(true).Last().gameObject);
 		keyboard.HideSmiles(null);
 		Assert.False(smiles.activeSelf);
 		keyboard.SetText("hi");

@@ -31,7 +31,7 @@ public class ScreensTests : IDisposable {
 	readonly Client client = Env.CreateClient();
 	readonly BasicPlayer me = new BasicPlayer(1, "Me", 5, null);
 	readonly BasicPlayer bob = new BasicPlayer(2, "Bob", 5, "Resources/img/star.png");
-	readonly BasicGame game = new BasicGame(5, "me");
+	readonly BasicGame game = new BasicGame("me");
 
 	public ScreensTests() {
 		Env.SetMe(me);
@@ -111,7 +111,7 @@ public class ScreensTests : IDisposable {
 		client.setGameID(5);
 		slot.Init(me, true, 3);
 		Assert.False(Shown(full, "kick"));
-		Env.games[5] = new BasicGame(5, "Carl");
+		Env.games[5] = new BasicGame("Carl");
 		slot.Init(carl, true, 3);
 		Assert.False(Shown(full, "kick"));
 		Assert.True(slot.ShowSwitchPlaceButton());

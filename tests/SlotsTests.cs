@@ -19,8 +19,8 @@ public class SlotsTests {
 		new JungleBingoBonusGame("slots/jungle/BonusGame", machine, parent);
 		new TempleOfWordsBonusGame("slots/temple/BonusGame", machine, parent);
 		new VivaSpinataBonusGame("slots/spinata/BonusGame", machine, parent);
-		Assert.Equal(9, parent.childCount);
-		Assert.All(Enumerable.Range(0, 9), i => Assert.True(parent.GetChild(i).gameObject.activeInHierarchy));
+		var views = parent.GetComponentsInChildren<RectTransformPanel>(false).Where(p => p.transform.parent == parent).ToList();
+		Assert.Equal(9, views.Count);
 	}
 
 	[Fact]

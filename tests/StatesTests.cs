@@ -42,7 +42,7 @@ public class LogRecorder : TraceListener {
 public class StatesTests : IDisposable {
 	readonly GameServer server = new GameServer(0);
 	readonly Client client = Env.CreateClient();
-	readonly BasicGame game = new BasicGame(5, "me");
+	readonly BasicGame game = new BasicGame("me");
 	readonly LogRecorder log = new LogRecorder();
 
 	public StatesTests() {

@@ -58,6 +58,7 @@ namespace GameServerStandIn {
 		}
 
 		public void Send(Msg m) {
+			WaitForClient();
 			Stream s;
 			lock (received) {
 				s = client;
@@ -85,7 +86,7 @@ namespace GameServerStandIn {
 		}
 
 		/// <summary>Waits until a client is connected.</summary>
-		public bool WaitForClient(int timeoutMs = 5000) {
+		private bool WaitForClient(int timeoutMs = 5000) {
 			return SpinWait.SpinUntil(() => { lock (received) { return client != null; } }, timeoutMs);
 		}
 

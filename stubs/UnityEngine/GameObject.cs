@@ -188,14 +188,6 @@ namespace UnityEngine {
 			set { SetParent(value); }
 		}
 
-		public int childCount {
-			get { return children.Count; }
-		}
-
-		public Transform GetChild(int index) {
-			return children[index];
-		}
-
 		internal void Take(Transform old) {
 			_parent = old._parent;
 			children.AddRange(old.children);
@@ -245,10 +237,6 @@ namespace UnityEngine {
 				_parent.children.Add(this);
 			}
 		}
-
-		public int GetSiblingIndex() {
-			return _parent == null ? 0 : _parent.children.IndexOf(this);
-		}
 	}
 
 	public class RectTransform : Transform {
@@ -263,7 +251,6 @@ namespace UnityEngine {
 	public static class Host {
 		public static void RunFrame(float step) {
 			Time.time += step;
-			Time.frameCount++;
 			List<MonoBehaviour> live;
 			lock (GameObject.all) {
 				live = GameObject.all.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
@@ -293,7 +280,6 @@ namespace UnityEngine {
 
 	public static class Time {
 		public static float time { get; internal set; }
-		public static int frameCount { get; internal set; }
 	}
 
 	public static class Application {

@@ -95,14 +95,10 @@ namespace UnityEngine {
 				}
 			}
 		}
-
-		public bool isActiveAndEnabled {
-			get { return _enabled && gameObject.activeInHierarchy; }
-		}
 	}
 
 	public class Coroutine {
-		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+		internal IEnumerator routine;
 	}
 
 	public class MonoBehaviour : Behaviour {
@@ -112,8 +108,7 @@ namespace UnityEngine {
 		/// Runs the routine up to its first yield now; the host's frames resume it.
 		/// </summary>
 		public Coroutine StartCoroutine(IEnumerator routine) {
-			var co = new Coroutine();
-			co.stack.Push(routine);
+			var co = new Coroutine { routine = routine };
 			coroutines.Add(co);
 			Step(co);
 			return co;
@@ -127,20 +122,11 @@ namespace UnityEngine {
 			}
 		}
 
+		/// <summary>Runs the routine to its next yield (each yield waits one frame).</summary>
 		private void Step(Coroutine co) {
-			while (co.stack.Count > 0) {
-				IEnumerator top = co.stack.Peek();
-				if (!top.MoveNext()) {
-					co.stack.Pop();
-					continue;
-				}
-				if (top.Current is IEnumerator nested) {
-					co.stack.Push(nested);
-					continue;
-				}
-				return;
+			if (!co.routine.MoveNext()) {
+				coroutines.Remove(co);
 			}
-			coroutines.Remove(co);
 		}
 	}
 

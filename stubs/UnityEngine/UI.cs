@@ -116,7 +116,6 @@ namespace UnityEngine {
 	public class AudioSource : Behaviour {
 		/// <summary>Every clip played, in order.</summary>
 		public readonly List<AudioClip> played = new List<AudioClip>();
-		public float volume = 1;
 
 		public void PlayOneShot(AudioClip clip, float volumeScale) {
 			played.Add(clip);
@@ -254,7 +253,7 @@ namespace UnityEngine.UI {
 		public Events.UnityEvent onClick { get; } = new Events.UnityEvent();
 
 		public void OnPointerClick(PointerEventData eventData) {
-			if (interactable && isActiveAndEnabled) {
+			if (interactable && enabled && gameObject.activeInHierarchy) {
 				onClick.Invoke();
 			}
 		}

@@ -5,15 +5,13 @@ namespace com.selmeren.client.data
 	/// </summary>
 	public class AvatarSize
 	{
-		public static readonly AvatarSize SQUARE_SMALL_SIZE = new AvatarSize(64, 64);
+		public static readonly AvatarSize SQUARE_SMALL_SIZE = new AvatarSize(64);
 
 		private readonly int width;
-		private readonly int height;
 
-		public AvatarSize(int width, int height)
+		public AvatarSize(int width)
 		{
 			this.width = width;
-			this.height = height;
 		}
 
 		public int getWidth()

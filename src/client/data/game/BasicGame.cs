@@ -10,7 +10,6 @@ namespace com.selmeren.client.data.game
 	/// </summary>
 	public class BasicGame : Item
 	{
-		private readonly int id;
 		private readonly string creator;
 		/// <summary>Player ids by position.</summary>
 		public readonly List<int> players = new List<int>();
@@ -20,15 +19,9 @@ namespace com.selmeren.client.data.game
 		public bool practising;
 		public string timedOutPlayer;
 
-		public BasicGame(int id, string creator)
+		public BasicGame(string creator)
 		{
-			this.id = id;
 			this.creator = creator;
-		}
-
-		public int getId()
-		{
-			return id;
 		}
 
 		public string getCreator()
