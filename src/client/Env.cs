@@ -28,7 +28,7 @@ namespace com.selmeren.client
 			foreach (string line in System.Text.Encoding.UTF8.GetString(Resources.Load<TextAsset>("settings").bytes).Split('\n'))
 			{
 				int eq = line.IndexOf('=');
-				if (eq > 0 && !line.StartsWith("#"))
+				if (eq > 0)
 				{
 					settings[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Trim();
 				}
