@@ -60,6 +60,9 @@ public class ProtocolTests {
 		Assert.Equal(5L, game.settings);
 		Assert.Equal(new[] { "ann", "bob" }, game.players);
 		Assert.IsType<SRestoreGame>(Protocol.decode(Body(205, 0, w => { })));
+		var avatar = Decode<SUpdatePlayerAvatar>(262, 0, w => { w.Write(31); w.Write(4); });
+		Assert.Equal(31, avatar.uid);
+		Assert.Equal(4, avatar.avatarVersion);
 	}
 
 	[Fact]

@@ -141,13 +141,17 @@ public class ScreensTests : IDisposable {
 		view.StartFadeOutEffect();
 		Assert.True(view.IsNullOrDestroyed());
 
-		var info = (NotifyInfoViewPhone)PublishNotifyViewPhone.Create(new PublishNotify(), "Shared", "You shared a win", "fb");
+		new PublishNotify("Shared", "You shared a win", "fb");
+		var info = GameObject.Find("PublishNotifyViewPhone").GetComponent<NotifyInfoViewPhone>();
 		Assert.Equal("Shared", info.Title.text);
 		Assert.Equal("You shared a win", info.Message.text);
 		info.LayoutElement.preferredWidth = 120.9f;
 		info.LayoutElement.preferredHeight = 40;
 		Assert.Equal(120, info.getWidth());
 		Assert.Equal(40, info.getHeight());
+		info.StartFadeInEffect();
+		Scene.Frames(3, 1.6f);
+		Assert.True(info.IsNullOrDestroyed());
 	}
 
 	[Fact]

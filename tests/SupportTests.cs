@@ -60,6 +60,8 @@ public class SupportTests {
 		NumberFormat f = NumberFormat.getIntegerInstance();
 		f.setGroupingUsed(false);
 		Assert.Equal("1234567", f.format(1234567));
+		f.setGroupingUsed(true);
+		Assert.Equal("1,234,567", f.format(1234567));
 		NumberFormat padded = NumberFormat.getIntegerInstance();
 		padded.setMinimumIntegerDigits(3);
 		Assert.Equal("007", padded.format(7L));

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 
 namespace com.selmeren.client.nio
@@ -22,13 +23,15 @@ namespace com.selmeren.client.nio
 
 		static Protocol()
 		{
-			// Every message class with a fixed id: the id its parameterless constructor gives.
+			// Every message class with a fixed id: the id its constructor gives when called with no
+			// arguments or with the defaults of its optional parameters.
 			foreach (Type t in typeof(Protocol).Assembly.GetTypes())
 			{
-				ConstructorInfo c = t.GetConstructor(Type.EmptyTypes);
+				ConstructorInfo c = t.GetConstructors().FirstOrDefault(k => k.GetParameters().All(p => p.IsOptional));
 				if (typeof(Msg).IsAssignableFrom(t) && !t.IsAbstract && c != null)
 				{
-					decoders[((Msg)c.Invoke(null)).getId()] = () => (Msg)c.Invoke(null);
+					object[] args = c.GetParameters().Select(p => p.DefaultValue).ToArray();
+					decoders[((Msg)c.Invoke(args)).getId()] = () => (Msg)c.Invoke(args);
 				}
 			}
 			decoders[100] = () => new Msg.Str(100);

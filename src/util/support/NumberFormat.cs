@@ -54,7 +54,7 @@ namespace com.selmeren.util.support {
 			// If the array contains a single integer 2, and the integer is 123456, it will be formatted as 1234,56.
 			// If the array contains a 1 followed by a 2, the number 123456 will be formatted as 12,34,56.
 			// If the array contains a 2 followed by a 1, the number 123456 will be formatted as 1,23,456.
-			formatInfo.NumberGroupSizes = new int[1];
+			formatInfo.NumberGroupSizes = new int[] { value ? 3 : 0 };
 		}
 
 		public override void setMaximumFractionDigits (int value)

@@ -41,5 +41,10 @@ namespace com.selmeren.client.content.notify
 	/// </summary>
 	public class PublishNotify : Notify
 	{
+		public PublishNotify(string title, string message, string network)
+		{
+			view = PublishNotifyViewPhone.Create(this, title, message, network);
+			SetupTimer(3000);
+		}
 	}
 }
