@@ -60,6 +60,9 @@ public class ProtocolTests {
 		Assert.Equal(5L, game.settings);
 		Assert.Equal(new[] { "ann", "bob" }, game.players);
 		Assert.IsType<SRestoreGame>(Protocol.decode(Body(205, 0, w => { })));
+		var component = Decode<SAddCollectableComponent>(266, 0, w => { w.Write(4); w.Write(9); });
+		Assert.Equal(4, component.componentId);
+		Assert.Equal(9, component.count);
 		var avatar = Decode<SUpdatePlayerAvatar>(262, 0, w => { w.Write(31); w.Write(4); });
 		Assert.Equal(31, avatar.uid);
 		Assert.Equal(4, avatar.avatarVersion);
@@ -79,6 +82,8 @@ public class ProtocolTests {
 		Assert.Equal(9, Decode<SGameFinishedNotify>(280, 1, w => { w.Write(1L); w.Write(2L); w.Write(3); w.Write(4); w.Write(9); }).gameId);
 		var players = new SUpdatePlayers();
 		players.add(1, 2, 3, 4, 5);
+		players.add(6, 7, 8, 9, 10);
+		Assert.Equal(6, Assert.IsType<SUpdatePlayers>(Protocol.read(new MemoryStream(Protocol.encode(players)))).users[1].uid);
 		players.version = 1;
 		Assert.Equal(5, Assert.IsType<SUpdatePlayers>(Protocol.read(new MemoryStream(Protocol.encode(players)))).users[0].experience);
 		Assert.Equal(5, Decode<SUpdatePlayers>(234, 0, w => { w.Write((short)1); w.Write(1); w.Write(2); w.Write(3L); w.Write(4L); w.Write(5); }).users[0].experience);

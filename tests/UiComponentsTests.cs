@@ -99,6 +99,12 @@ public partial class UiComponentsTests : IDisposable {
 		Scene.Frames(1, 1.01f);
 		Assert.Equal(1, timeouts);
 		Assert.False(clock.Started);
+		clock.TotalTime = 3;
+		clock.StartTimer();
+		clock.gameObject.SetActive(false);
+		Scene.Frames(1, 5f);
+		clock.gameObject.SetActive(true);
+		Assert.Equal("0", text.text);
 	}
 
 	[Fact]
@@ -158,8 +164,14 @@ public partial class UiComponentsTests : IDisposable {
 		Host.RunFrame(0.1f);
 		Assert.Equal(6f, image.preferredWidth);
 		Assert.Equal(2f, image.preferredHeight);
+		Texture decoded = image.texture;
 		image.SetSpriteIndex(3);
 		Assert.Null(image.texture);
+		Assert.True(decoded == null);
+		image.SetSpriteIndex(0);
+		decoded = image.texture;
+		UnityEngine.Object.Destroy(image);
+		Assert.True(decoded == null);
 	}
 
 	[Fact]

@@ -213,6 +213,10 @@ namespace UnityEngine.UI {
 
 		public virtual void OnCullingChanged() {
 		}
+
+		/// <summary>No layout is computed here, so there is nothing to rebuild.</summary>
+		public virtual void SetLayoutDirty() {
+		}
 	}
 
 	public abstract class MaskableGraphic : Graphic {

@@ -87,17 +87,19 @@ namespace com.selmeren.util.support {
 		{
 			if(minimumIntegerDigits > 0) {
 				// Only digits before the decimal separator count toward the minimum; separators
-				// and a minus sign still count as characters.
+				// still count as characters, and a minus sign stays in front of the zeros.
+				bool negative = input.StartsWith(formatInfo.NegativeSign);
+				if(negative) input = input.Substring(formatInfo.NegativeSign.Length);
 				int decimalIndex = input.LastIndexOf(this.formatInfo.NumberDecimalSeparator);
 				int skip = 0;
 				if(decimalIndex != -1) {
 					skip = input.Length - decimalIndex;
 				}
-				// With a minimum of 3 and no decimals, 7 becomes 007; zeros are prepended, so a
-				// negative value yields 0-7-style output.
+				// With a minimum of 3 and no decimals, 7 becomes 007 and -7 becomes -007.
 				while(input.Length - skip < minimumIntegerDigits) {
 					input = "0" + input;
 				}
+				if(negative) input = formatInfo.NegativeSign + input;
 			}
 			return input;
 		}

@@ -49,10 +49,10 @@ namespace com.selmeren.client.gui.ugui {
 		}
 
 		private void OnEnable( ) {
-			// Makes up for time spent disabled by subtracting whole elapsed seconds. Disabled at
-			// 100.0 and enabled at 103.7 takes 3 off.
+			// Makes up for time spent disabled by subtracting whole elapsed seconds, down to zero.
+			// Disabled at 100.0 and enabled at 103.7 takes 3 off.
 			if ( time > 0 && timer.Started && timerPauseTime != -1 ) {
-				time -= ( int )( Time.time - timerPauseTime );
+				time = System.Math.Max( 0, time - ( int )( Time.time - timerPauseTime ) );
 				UpdateTime( false );
 			}
 		}

@@ -60,7 +60,7 @@ namespace com.selmeren.client.gui.ugui {
 		
 		public override void SetSpriteName(string name) {
 			// Dropping ".png" makes "star.png" and "star" find the same entry.
-			name = name.Replace(".png", string.Empty);
+			name = name == null ? null : name.Replace(".png", string.Empty);
 			spriteSet = true;
 			if(!string.IsNullOrEmpty(name) && nameToIndex.ContainsKey(name)) {
 				LoadSprite(nameToIndex[name]);

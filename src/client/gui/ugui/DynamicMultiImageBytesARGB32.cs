@@ -28,6 +28,7 @@ namespace com.selmeren.client.gui.ugui {
 			if(index >= 0 && index < textAssetPaths.Length) {
 				LoadTexture(index);
 			} else {
+				if(currentIndex != -1) Destroy(texture);
 				texture = null;
 				currentIndex = -1;
 			}
@@ -54,11 +55,17 @@ namespace com.selmeren.client.gui.ugui {
 			}
 
 			if(texture == null) {
-				// A 1x1 placeholder created once and then reused. LoadImage resizes it to the
-				// decoded image.
+				// A 1x1 placeholder, made when none is held and then reused. LoadImage resizes it
+				// to the decoded image.
 				texture = new Texture2D(1, 1, TextureFormat.ARGB32, false);
 			}
 			((Texture2D) texture).LoadImage(file.bytes);
+			SetLayoutDirty();
+		}
+
+		protected override void OnDestroy() {
+			if(currentIndex != -1) Destroy(texture);
+			base.OnDestroy();
 		}
 
 		public float preferredWidth => texture == null ? 0 : texture.width;

@@ -39,8 +39,7 @@ namespace com.selmeren.client.nio.cmd
         }
 
         /// <summary>
-        /// Experience is always written as a long, so the reader must use version above 0 to read
-        /// these bytes back.
+        /// Experience is written as a long from version 1 and as an int before, as the reader takes it.
         /// </summary>
         protected internal override void writeImpl(BinaryWriter @out)
         {
@@ -54,7 +53,14 @@ namespace com.selmeren.client.nio.cmd
                 @out.Write(u.status);
                 @out.Write(u.rating);
                 @out.Write(u.balance);
-                @out.Write(u.experience);
+                if (version > 0)
+                {
+                    @out.Write(u.experience);
+                }
+                else
+                {
+                    @out.Write((int) u.experience);
+                }
             }
         }
 

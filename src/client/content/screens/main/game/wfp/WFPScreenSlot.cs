@@ -235,7 +235,7 @@ namespace com.selmeren.client.content.screens.main.game.wfp
         /// </summary>
         public bool ShowSwitchPlaceButton()
         {
-            return teamGame && Env.GetMyGame() != null && Env.GetMyGame().getCreator().ToLower() != Env.GetMe().getName().ToLower();
+            return teamGame && Env.GetMyGame() != null && Env.GetMyGame().getCreator() != null && Env.GetMyGame().getCreator().ToLower() != Env.GetMe().getName().ToLower();
         }
     }
 }
