@@ -20,11 +20,11 @@ namespace com.selmeren.client.state {
         public override void processMessage(Msg m) {
             switch(m.getId()) {
                 case 140:
-                    ano.oppMove(m);
+                    client.oppMove(m);
                     break;
                 case 158:
                     // Id 158 must arrive as a Msg.Str; any other type throws on this cast.
-                    ano.oppTimeout(((Msg.Str)m).Value);
+                    client.oppTimeout(((Msg.Str)m).Value);
                     break;
                 case 312:
                 case 340:
@@ -46,7 +46,7 @@ namespace com.selmeren.client.state {
         public override void processMessage(client.nio.Message m) {
             switch(m.getId()) {
                 case 140:
-                    ano.oppMove(m);
+                    client.oppMove(m);
                     break;
                 default:
                     base.processMessage(m);
@@ -69,7 +69,7 @@ namespace com.selmeren.client.state {
         public override void processMessage(Msg m) {
             switch (m.getId()) {
                 case 327:
-                    ano.youMove(m);
+                    client.youMove(m);
                     break;
                 default:
                     base.processMessage(m);
@@ -80,7 +80,7 @@ namespace com.selmeren.client.state {
         public override void processMessage(client.nio.Message m) {
             switch(m.getId()) {
                 case 327:
-                    ano.youMove(m);
+                    client.youMove(m);
                     break;
                 default:
                     base.processMessage(m);
@@ -102,21 +102,21 @@ namespace com.selmeren.client.state {
         public override void processMessage(Msg m) {
             switch(m.getId()) {
                 case 902:
-                    ano.continuePractising();
+                    client.continuePractising();
                     break;
                 case 901:
                     addMsg(Protocol.MC_STOP_PRACTISING);
                     tracking::Tracker.lobby("PRACTICE", "BACK");
                     break;
                 case 349:
-                    ano.practising();
+                    client.practising();
                     break;
-                // Forwarding comes before clearing the game id to -1 and switching to state 1, so
+                // Forwarding comes before clearing the game id to -1 and switching to FREE, so
                 // the server is told before the local game ends.
                 case 350:
                     sendMsg(m);
-                    ano.setGameID(-1);
-                    setState(1);                    
+                    client.setGameID(-1);
+                    setState(AbstractState.FREE);                    
                     break;
                 default:
                     base.processMessage(m);
@@ -129,7 +129,7 @@ namespace com.selmeren.client.state {
             switch(m.getId()) {
                 // Id 327 means a practice move here, not the normal own-move handler.
                 case 327:
-                    ano.youMovePractising(m);
+                    client.youMovePractising(m);
                     break;
 
                 default:

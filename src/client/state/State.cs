@@ -10,7 +10,7 @@ namespace com.selmeren.client.state {
         public State(State parent) : base(parent) { }
 
         /// <summary>The client whose messages the state takes.</summary>
-        protected Client ano {
+        protected Client client {
             get { return Env.GetClient(); }
         }
 
@@ -26,7 +26,7 @@ namespace com.selmeren.client.state {
             if (parent != null) {
                 ((State)parent).processMessage(m);
             } else {
-                base.processMessage(ano.nclient, m);
+                base.processMessage(client.nclient, m);
             }
         }
 
@@ -40,16 +40,16 @@ namespace com.selmeren.client.state {
 
         /// <summary>Sends the message to the game server.</summary>
         protected void sendMsg(Msg m) {
-            ano.addMsg(m);
+            client.addMsg(m);
         }
 
         /// <summary>Queues the message for the client's states.</summary>
         protected void addMsg(Msg m) {
-            ano.nclient.addMsg(m);
+            client.nclient.addMsg(m);
         }
 
         protected void setState(int state) {
-            ano.setState(state);
+            client.setState(state);
         }
     }
 
