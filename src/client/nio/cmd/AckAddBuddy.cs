@@ -35,28 +35,28 @@ namespace com.selmeren.client.nio.cmd
 		/// Fields are read in the same order writeImpl writes them: uid, bid, then accept.
 		/// Reordering either method alone misaligns every field after the change.
 		/// </summary>
-		protected internal override void  readImpl(BinaryReader in_Renamed)
+		protected internal override void  readImpl(BinaryReader @in)
 		{
-			uid = in_Renamed.ReadInt32();
-			bid = in_Renamed.ReadInt32();
-			accept = com.selmeren.nio.Msg.readBoolean(in_Renamed);
+			uid = @in.ReadInt32();
+			bid = @in.ReadInt32();
+			accept = com.selmeren.nio.Msg.readBoolean(@in);
 		}
 		
-		protected internal override void  writeImpl(BinaryWriter out_Renamed)
+		protected internal override void  writeImpl(BinaryWriter @out)
 		{
-			out_Renamed.Write(uid);
-			out_Renamed.Write(bid);
-			com.selmeren.nio.Msg.writeBoolean(out_Renamed, accept);
+			@out.Write(uid);
+			@out.Write(bid);
+			com.selmeren.nio.Msg.writeBoolean(@out, accept);
 		}
 		
-		protected internal override void  toStringImpl(StringBuilder out_Renamed)
+		protected internal override void  toStringImpl(StringBuilder @out)
 		{
-			out_Renamed.Append(",uid=");
-			out_Renamed.Append(uid);
-			out_Renamed.Append(",bid=");
-			out_Renamed.Append(bid);
-			out_Renamed.Append(",accept=");
-			out_Renamed.Append(accept);
+			@out.Append(",uid=");
+			@out.Append(uid);
+			@out.Append(",bid=");
+			@out.Append(bid);
+			@out.Append(",accept=");
+			@out.Append(accept);
 		}
 	}
 }

@@ -30,36 +30,36 @@ namespace com.selmeren.client.nio.cmd
 			this.alreadyBanned = alreadyBanned;
 		}
 		
-		protected internal override void  toStringImpl(StringBuilder out_Renamed)
+		protected internal override void  toStringImpl(StringBuilder @out)
 		{
-			out_Renamed.Append(",adminId=");
-			out_Renamed.Append(adminId);
-			out_Renamed.Append(",userId=");
-			out_Renamed.Append(userId);
-			out_Renamed.Append(",userName=");
-			out_Renamed.Append(userName);
-			out_Renamed.Append(",alreadyBanned=");
-			out_Renamed.Append(alreadyBanned);
+			@out.Append(",adminId=");
+			@out.Append(adminId);
+			@out.Append(",userId=");
+			@out.Append(userId);
+			@out.Append(",userName=");
+			@out.Append(userName);
+			@out.Append(",alreadyBanned=");
+			@out.Append(alreadyBanned);
 		}
 		
 		/// <summary>
 		/// Mirrors writeImpl field for field: two Int32 ids, the name, then the flag. userName is
 		/// sent between the ids and the flag, so its encoding must match Msg.writeString exactly.
 		/// </summary>
-		protected internal override void  readImpl(BinaryReader in_Renamed)
+		protected internal override void  readImpl(BinaryReader @in)
 		{
-			adminId = in_Renamed.ReadInt32();
-			userId = in_Renamed.ReadInt32();
-			userName = com.selmeren.nio.Msg.readString(in_Renamed);
-			alreadyBanned = com.selmeren.nio.Msg.readBoolean(in_Renamed);
+			adminId = @in.ReadInt32();
+			userId = @in.ReadInt32();
+			userName = com.selmeren.nio.Msg.readString(@in);
+			alreadyBanned = com.selmeren.nio.Msg.readBoolean(@in);
         }
 
-		protected internal override void  writeImpl(BinaryWriter out_Renamed)
+		protected internal override void  writeImpl(BinaryWriter @out)
 		{
-		    out_Renamed.Write(adminId);
-		    out_Renamed.Write(userId);
-		    com.selmeren.nio.Msg.writeString(out_Renamed, userName);
-		    com.selmeren.nio.Msg.writeBoolean(out_Renamed, alreadyBanned);
+		    @out.Write(adminId);
+		    @out.Write(userId);
+		    com.selmeren.nio.Msg.writeString(@out, userName);
+		    com.selmeren.nio.Msg.writeBoolean(@out, alreadyBanned);
 		}
 	}
 }
