@@ -64,7 +64,7 @@ namespace com.selmeren.nio {
             // little-endian hosts; big-endian hosts already match network order.
             if (BitConverter.IsLittleEndian) {
                 byte[] a = BitConverter.GetBytes(value);
-                Array.Reverse((Array)a);
+                Array.Reverse(a);
                 // Writing the byte array adds exactly four bytes with no length prefix.
                 base.Write(a);
                 return;
@@ -83,7 +83,7 @@ namespace com.selmeren.nio {
         public override void Write(double value) {
             if (BitConverter.IsLittleEndian) {
                 byte[] a = BitConverter.GetBytes(value);
-                Array.Reverse((Array)a);
+                Array.Reverse(a);
                 base.Write(a);
                 return;
             }

@@ -16,8 +16,8 @@ namespace com.selmeren.client.gui.ugui {
 			this.beacon = beacon;
 			this.PlayerName = name;
 			this.texture = texture;
-			float w = texture.width * 1f;
-			float h = texture.height * 1f;
+			float w = texture.width;
+			float h = texture.height;
 			// Pixel cell to normalised UV. For a 512x256 texture, avatarSize 64, x 128 and y 64,
 			// this gives (0.25, 0.25, 0.125, 0.25).
 			uvRect = new Rect(x / w, y / h, avatarSize / w , avatarSize / h);

@@ -23,7 +23,7 @@ namespace com.selmeren.client.nio.cmd
 		/// <summary>
 		/// The message id is fixed at 168 and is not passed in by callers.
 		/// </summary>
-		public AckBan(int adminId, int userId, bool alreadyBanned):base((short) 168)
+		public AckBan(int adminId, int userId, bool alreadyBanned):base(168)
 		{
 			this.adminId = adminId;
 			this.userId = userId;

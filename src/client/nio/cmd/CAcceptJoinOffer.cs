@@ -21,7 +21,7 @@ namespace com.selmeren.client.nio.cmd
 		/// <summary>
 		/// The message id is fixed at 321.
 		/// </summary>
-		public CAcceptJoinOffer(int uid, int gameId, bool accept):base((short) 321)
+		public CAcceptJoinOffer(int uid, int gameId, bool accept):base(321)
 		{
 			this.uid = uid;
 			this.gameId = gameId;

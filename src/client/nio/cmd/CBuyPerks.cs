@@ -28,7 +28,7 @@ namespace com.selmeren.client.nio.cmd
 		/// <summary>
 		/// The message id is fixed at 357.
 		/// </summary>
-		public CBuyPerks():base((short) 357)
+		public CBuyPerks():base(357)
 		{
 		}
 

@@ -36,8 +36,8 @@ namespace com.selmeren.client.nio.cmd
 		/// </summary>
 		protected internal override void writeImpl(BinaryWriter @out)
 		{
-			@out.Write((sbyte)pos);
-			@out.Write((sbyte)votes);
+			@out.Write(pos);
+			@out.Write(votes);
 		}
 
 		protected internal override void toStringImpl(StringBuilder @out)

@@ -19,7 +19,7 @@ namespace com.selmeren.client.nio.cmd
 		{
 		}
 
-		public SSSOLoginResult(bool nameAlreadyRegistered, string userName, string encryptedPassword, bool showError) : base((short) 255)
+		public SSSOLoginResult(bool nameAlreadyRegistered, string userName, string encryptedPassword, bool showError) : base(255)
 		{
 			this.nameAlreadyRegistered = nameAlreadyRegistered;
 			this.userName = userName;

@@ -15,7 +15,7 @@ namespace com.selmeren.client.nio.cmd
         {
         }
 
-        public SSSORegisterResult(bool success, string encryptedPassword, bool showError) : base((short) 256)
+        public SSSORegisterResult(bool success, string encryptedPassword, bool showError) : base(256)
         {
             this.success = success;
             this.encryptedPassword = encryptedPassword;

@@ -15,7 +15,7 @@ namespace com.selmeren.client.nio.cmd
         {
         }
 
-        public SShutdownIn(int time, string comment) : base((short) 111)
+        public SShutdownIn(int time, string comment) : base(111)
         {
             this.time = time;
             this.comment = comment;

@@ -22,7 +22,7 @@ namespace com.selmeren.client.nio.cmd
         {
         }
 
-        public SStatistics(int uid, bool newVersion, string showcase) : base((short) 109)
+        public SStatistics(int uid, bool newVersion, string showcase) : base(109)
         {
             this.uid = uid;
             this.newVersion = newVersion;

@@ -14,7 +14,7 @@ namespace com.selmeren.client.nio.cmd
 		public int suggestedBet;
 		public int suggestedPlayers;
 
-		public SUnqueue() : base((short) 210)
+		public SUnqueue() : base(210)
 		{
 		}
 

@@ -16,7 +16,7 @@ namespace com.selmeren.client.nio.cmd
         {
         }
 
-        public SUpdateGame(int gameId, int key, object value) : base((short) 169)
+        public SUpdateGame(int gameId, int key, object value) : base(169)
         {
             this.gameId = gameId;
             this.key = key;

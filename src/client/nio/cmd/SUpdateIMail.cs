@@ -17,7 +17,7 @@ namespace com.selmeren.client.nio.cmd
 		{
 		}
 
-		public SUpdateIMail(int uid, int mid, sbyte fieldId, string value) : base((short) 115)
+		public SUpdateIMail(int uid, int mid, sbyte fieldId, string value) : base(115)
 		{
 			this.uid = uid;
 			this.mid = mid;

@@ -11,7 +11,7 @@ namespace com.selmeren.client.nio.cmd
         public int uid;
         public int avatarVersion;
 
-        public SUpdatePlayerAvatar(int uid = -1, int avatarVersion = -1) : base((short) 262)
+        public SUpdatePlayerAvatar(int uid = -1, int avatarVersion = -1) : base(262)
         {
             this.uid = uid;
             this.avatarVersion = avatarVersion;

@@ -14,7 +14,7 @@ namespace com.selmeren.client.nio.cmd
         {
         }
 
-        public SUpdatePlayerGame(int uid, int gameId) : base((short) 215)
+        public SUpdatePlayerGame(int uid, int gameId) : base(215)
         {
             this.uid = uid;
             this.gameId = gameId;

@@ -21,7 +21,7 @@ namespace com.selmeren.client.nio.cmd
         {
         }
 
-        public SUpdatePlayerRating(int uid, long rating, long balance, long experience, int energy = -1, int gems = -1, int tokens = -1, int energyBonusNum = -1) : base((short) 211)
+        public SUpdatePlayerRating(int uid, long rating, long balance, long experience, int energy = -1, int gems = -1, int tokens = -1, int energyBonusNum = -1) : base(211)
         {
             // The version is set to 1 before the fields, so this message by default expects the
             // energy block and a four-byte experience.

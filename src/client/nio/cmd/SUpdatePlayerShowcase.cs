@@ -14,7 +14,7 @@ namespace com.selmeren.client.nio.cmd
         {
         }
 
-        public SUpdatePlayerShowcase(int uid, string showcase) : base((short) 213)
+        public SUpdatePlayerShowcase(int uid, string showcase) : base(213)
         {
             this.uid = uid;
             this.showcase = showcase;

@@ -15,7 +15,7 @@ namespace com.selmeren.client.nio.cmd
     {
         public readonly List<User> users;
 
-        public SUpdatePlayers() : base((short) 234)
+        public SUpdatePlayers() : base(234)
         {
             users = new List<User>(100);
         }
