@@ -73,14 +73,12 @@ namespace com.selmeren.util.support {
 		/// </summary>
 		public override string format (int value)
 		{
-			string s = value.ToString ("n", formatInfo);
-			return applyMinimumIntegers (s);
+			return applyMinimumIntegers (value.ToString ("n", formatInfo));
 		}
 
 		public override string format (long value)
 		{
-			string s = value.ToString ("n", formatInfo);
-			return applyMinimumIntegers (s);
+			return applyMinimumIntegers (value.ToString ("n", formatInfo));
 		}
 
 		private string applyMinimumIntegers(string input)

@@ -12,8 +12,7 @@ namespace com.selmeren.client.gui.ugui {
 		private Card selected;
 
 		public static CardLayoutPanel Create() {
-			var layout = GameObjectUtils.CreateWithComponent<CardLayoutPanel>();
-			return layout;
+			return GameObjectUtils.CreateWithComponent<CardLayoutPanel>();
 		}
 
 		public void AddPanel(RectTransformPanel p, String type) {

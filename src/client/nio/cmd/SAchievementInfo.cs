@@ -66,8 +66,7 @@ namespace com.selmeren.client.nio.cmd {
             @out.Write(achiev.imageLarge);
             @out.Write(achiev.category);
             @out.Write(achiev.subcategory);
-            long games = Utilities.pack(achiev.games);
-            @out.Write(games);
+            @out.Write(Utilities.pack(achiev.games));
             Achievement.MarketContentType contentType = achiev.marketContentTyp;
             @out.Write(contentType.getID());
             // The eleven market fields are written only for market content, which mirrors the

@@ -13,7 +13,6 @@ namespace com.selmeren.client.content.screens.main.lobby.room
         /// </summary>
         public RoomScreenMoney()
         {
-            return;
         }
 
         /// <summary>
