@@ -17,7 +17,7 @@ namespace com.selmeren.nio {
     }
 
     /// <summary>Used with <link cref="Printable"/> attribute to include private fields. 
-    /// If field is set to null its not showed just like any other field. しかし、 in every other aspect
+    /// If field is set to null its not showed just like any other field. But in every other aspect
     /// remains a public field and works with basic serialization.</summary>
     public class Serializable : Attribute {
     }
